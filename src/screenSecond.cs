@@ -215,10 +215,8 @@ void OnGUI(){
 // time, so the four picture buttons are hidden.
 if(isSelected){
 
-Rect WindowRect = new Rect(screenRect(windowSize));
-
 // The window id 10 must stay fixed between calls so IMGUI keeps tracking the same window.
-WindowRect = GUI.Window(10, WindowRect, loaderWindow2,string.Empty, loaderBackGround[BGrandom]);
+GUI.Window(10, screenRect(windowSize), loaderWindow2,string.Empty, loaderBackGround[BGrandom]);
 
 }
 		

@@ -66,9 +66,6 @@ public struct Rect{
 		this.width = width;
 		this.height = height;
 	}
-
-	public Rect(Rect source) : this(source.x, source.y, source.width, source.height){
-	}
 }
 
 /// <summary>
@@ -121,13 +118,12 @@ public static class GUI{
 			&& click.Value.y >= r.y && click.Value.y < r.y + r.height;
 	}
 
-	public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style){
+	public static void Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style){
 		Place("window", style.name, clientRect);
 		left = clientRect.x;
 		top = clientRect.y;
 		func(id);
 		left = top = 0;
-		return clientRect;
 	}
 
 	// Turns a rect into screen pixels and, while the screen is drawn, prints it.
