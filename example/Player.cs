@@ -51,7 +51,7 @@ public static class Player{
 		s.TrueButton = Named(letters, "picture", n => new GUIStyle { name = n });
 		s.FirstVoice = Named(letters, "sound", n => new AudioClip { name = n });
 		s.Voices = Named(letters, "voice", n => new AudioClip { name = n });
-		s.ButtonSizeAlphabat = Enumerable.Repeat(new Rect(0, 0, 0.18f, 0.24f), 26).ToArray();
+		s.ButtonSizeAlphabat = Enumerable.Repeat(new Rect(0, 0, 0.18f, 0.24f), letters.Length).ToArray();
 		s.refSize = new Rect(0, 0, 1, 1);
 		s.bgbutton = new Texture2D { name = "button panel" };
 		s.bgbuttonSize = new Rect(0, 0.55f, 1, 0.35f);
